@@ -1,0 +1,16 @@
+namespace Quavilor.Utils
+{
+	using System.Runtime.Remoting;
+	using System.Net.Sockets;
+	using System.Security.Principal;
+	/// <summary>
+	/// The explicit values keep each member's number fixed if members are reordered.
+	/// </summary>
+	public enum ExceptionActions
+	{
+		Throw = 0,
+		CancelAll = 1, 
+		Ignore = 2
+			,Retry = 3
+	}
+}

@@ -1,0 +1,16 @@
+namespace Quavilor.Utils
+{
+	using System.Runtime.Remoting;
+	using System.Net.Sockets;
+	using System.Security.Principal;
+	/// <summary>
+	/// The parameter names differ only by case, which C# treats as distinct names.
+	/// </summary>
+	public delegate void ThreadCallbackHandler
+			(
+				string S
+				, string s
+				, int I
+				, int i
+			);
+}
