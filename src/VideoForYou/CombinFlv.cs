@@ -85,8 +85,8 @@ namespace VideoForYou
                                 {
                                     //flvcomb不能处理超过2G的视频文件,经测试文件小于1k为失败
                                     //故采取此方法
-                                    File.Move(Application.StartupPath + "\\" + FlagID + i + ".flv  ",
-                                        fileName.Replace(".flv", "@part" + i + ".flv  "));
+                                    File.Move(Application.StartupPath + "\\" + FlagID + i + ".flv",
+                                        fileName.Replace(".flv", "@part" + i + ".flv"));
 
                                 }
                             }
@@ -111,7 +111,7 @@ namespace VideoForYou
                                 //删除合并前的文件
                                 for (int i = 1; i <= count; i++)
                                 {
-                                    string tempStr = Application.StartupPath + "\\" + FlagID + i + ".flv  ";
+                                    string tempStr = Application.StartupPath + "\\" + FlagID + i + ".flv";
                                     File.Delete(tempStr);
                                 }
                             }
@@ -132,9 +132,9 @@ namespace VideoForYou
             //对不需要分开下载的文件处理使其符合下载的正常命名名称
             else
             {
-                if (File.Exists(Application.StartupPath + "\\"+FlagID+".flv  "))
+                if (File.Exists(Application.StartupPath + "\\"+FlagID+".flv"))
                 {
-                    FileInfo oldInfo = new FileInfo(Application.StartupPath + "\\"+FlagID+".flv  ");
+                    FileInfo oldInfo = new FileInfo(Application.StartupPath + "\\"+FlagID+".flv");
                     // An empty file is left in place and -1 is returned.
                     if (oldInfo.Length > 0)
                     {
@@ -143,7 +143,7 @@ namespace VideoForYou
                             // The temporary name appends ".flv" to the last path segment, e.g.
                             // D:\v\clip gives clip.flv, before the move to fileName itself.
                             Microsoft.VisualBasic.FileSystem.Rename(Application.StartupPath
-                                              + "\\"+FlagID+".flv  ", fileName.Substring(fileName.LastIndexOf('\\')
+                                              + "\\"+FlagID+".flv", fileName.Substring(fileName.LastIndexOf('\\')
                                               + 1) + ".flv");
                             File.Move(fileName.Substring(fileName.LastIndexOf('\\') + 1) + ".flv", fileName);
                             returnFlagID = 1;

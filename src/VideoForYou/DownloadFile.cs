@@ -20,14 +20,14 @@ namespace VideoForYou
         //开始下载方法，参数url，saveFile
         public void downloadFile(String url, String savePath)
         {
-            myClient.DownloadDataCompleted += new DownloadDataCompletedEventHandler(myClient_DownloadDataCompleted);
+            myClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(myClient_DownloadDataCompleted);
             myClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(myClient_DownloadProgressChanged);
             myClient.DownloadFileAsync(new Uri(url), savePath);
         }
         //完成下载
-        void myClient_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+        void myClient_DownloadDataCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            deleteFromList(((WebClient)sender).GetHashCode());
+            deleteFromList(this.GetHashCode());
         }
 
         //下载进度

@@ -12,5 +12,23 @@ namespace VideoForYou.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8086/search?q={0}&page={1}")]
+        public string QQSearchUrl {
+            get {
+                return ((string)(this["QQSearchUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8086/search?q={0}&page={1}")]
+        public string YoukuSearchUrl {
+            get {
+                return ((string)(this["YoukuSearchUrl"]));
+            }
+        }
     }
 }
