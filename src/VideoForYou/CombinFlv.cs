@@ -53,6 +53,8 @@ namespace VideoForYou
                 info.UseShellExecute = false;
                 info.CreateNoWindow = true;
                 Process myProcess = null;
+                // An out.flv left by an earlier merge must not be taken for this one's.
+                File.Delete(Application.StartupPath + "\\out.flv");
                 //启动flvcomb.exe来合并文件
                 try
                 {
@@ -62,6 +64,7 @@ namespace VideoForYou
                     myProcess.WaitForExit(30000);
                     if(!myProcess.HasExited)
                         myProcess.Kill();
+                    myProcess.Dispose();
                 }
                 catch (System.ComponentModel.Win32Exception gz)
                 {
@@ -98,13 +101,14 @@ namespace VideoForYou
 
                             try
                             {
-                                // out.flv is first renamed to the bare file name, resolved against
-                                // the current directory, then moved to the full path. For example,
-                                // D:\v\clip.flv goes via clip.flv.
+                                // out.flv is first renamed to the bare file name in the program's
+                                // folder, then moved to the full path. For example, D:\v\clip.flv
+                                // goes via clip.flv there. Either failing returns 2.
+                                returnFlagID = 2;
                                 Microsoft.VisualBasic.FileSystem.Rename(Application.StartupPath
-                                                           + "\\out.flv", fileName.Substring(
+                                                           + "\\out.flv", Application.StartupPath + "\\" + fileName.Substring(
                                                            fileName.LastIndexOf('\\') + 1));
-                                File.Move(fileName.Substring(fileName.LastIndexOf('\\') + 1), fileName);
+                                File.Move(Application.StartupPath + "\\" + fileName.Substring(fileName.LastIndexOf('\\') + 1), fileName);
                                 // Set right after the move. Failures while deleting the parts do
                                 // not change the result.
                                 returnFlagID = 1;
@@ -123,8 +127,8 @@ namespace VideoForYou
                     }
                     catch (Exception er)
                     {
-                        // 2 comes only from reading out.flv's size. Rename and move failures are
-                        // swallowed and leave 0 or -1.
+                        // 2 also comes from reading out.flv's size. A failed move of a part
+                        // leaves 0.
                         returnFlagID = 2;
                     }
                 }
@@ -140,12 +144,14 @@ namespace VideoForYou
                     {
                         try
                         {
-                            // The temporary name appends ".flv" to the last path segment, e.g.
-                            // D:\v\clip gives clip.flv, before the move to fileName itself.
+                            // The temporary name in the program's folder appends ".flv" to the
+                            // last path segment, e.g. D:\v\clip gives clip.flv, before the move
+                            // to fileName itself. Either failing returns 2.
+                            returnFlagID = 2;
                             Microsoft.VisualBasic.FileSystem.Rename(Application.StartupPath
-                                              + "\\"+FlagID+".flv", fileName.Substring(fileName.LastIndexOf('\\')
+                                              + "\\"+FlagID+".flv", Application.StartupPath + "\\" + fileName.Substring(fileName.LastIndexOf('\\')
                                               + 1) + ".flv");
-                            File.Move(fileName.Substring(fileName.LastIndexOf('\\') + 1) + ".flv", fileName);
+                            File.Move(Application.StartupPath + "\\" + fileName.Substring(fileName.LastIndexOf('\\') + 1) + ".flv", fileName);
                             returnFlagID = 1;
                         }
                         catch (Exception er)

@@ -11,7 +11,7 @@ namespace VideoForYou
         private DataGridViewProgressBarCell test = null;
         private WebClient myClient = new WebClient();
         private ArrayList myList = null;
-        private int size = 0;
+        private long size = 0;
         public DownloadFile(ref DataGridViewProgressBarCell myProgesss, ref ArrayList downloadList)
         {
             test = myProgesss;
@@ -36,8 +36,7 @@ namespace VideoForYou
             // ProgressPercentage runs from 0 to 100, matching the progress cell's range.
             test.Value = e.ProgressPercentage;
             // TotalBytesToReceive is a long and can be -1 when the length is unknown.
-            // Convert.ToInt32 throws OverflowException for files over int.MaxValue bytes.
-            size = Convert.ToInt32(e.TotalBytesToReceive);
+            size = e.TotalBytesToReceive;
         }
         //取消下载
         public void downloadCancle()
@@ -72,7 +71,7 @@ namespace VideoForYou
         /// <summary>
         /// Returns 0 until the first progress event arrives.
         /// </summary>
-        public int GetSize()
+        public long GetSize()
         {
             return size;
         }

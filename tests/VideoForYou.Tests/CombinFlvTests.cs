@@ -55,5 +55,20 @@ namespace VideoForYou.Tests
             Assert.Equal(Helpers.Flv(2, 400), File.ReadAllBytes(Path.Combine(folder, "clip.flv")));
             Assert.False(File.Exists(Part("m3_.flv")));
         }
+
+        [Fact]
+        public void AnExistingFileNameIsAnErrorAndKeepsIt()
+        {
+            File.WriteAllBytes(Part("m4_1.flv"), Helpers.Flv(2, 400));
+            File.WriteAllBytes(Part("m4_2.flv"), Helpers.Flv(3, 400));
+            File.WriteAllBytes(Part("m4_.flv"), Helpers.Flv(2, 400));
+            File.WriteAllText(Path.Combine(folder, "twice.flv"), "kept");
+
+            Assert.Equal(2, CombinFlv.ComFlv(folder + "\\twice.flv", 2, "m4_"));
+            Assert.Equal(2, CombinFlv.ComFlv(folder + "\\twice.flv", 1, "m4_"));
+
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(folder, "twice.flv")));
+            Assert.True(File.Exists(Part("m4_1.flv")) && File.Exists(Part("m4_2.flv")));
+        }
     }
 }

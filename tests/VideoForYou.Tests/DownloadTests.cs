@@ -36,8 +36,11 @@ namespace VideoForYou.Tests
             Assert.Equal(served.Length, download.GetSize());
         }
 
-        [Fact]
-        public void CancelEndsARunningDownloadAndLeavesTheList()
+        [Theory]
+        [InlineData(1000L, 10)]
+        // a part over 2 GB, whose size is past int's range
+        [InlineData(3000000000L, 0)]
+        public void CancelEndsARunningDownloadAndLeavesTheList(long length, int percent)
         {
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -45,12 +48,13 @@ namespace VideoForYou.Tests
             ArrayList list = new ArrayList();
             DownloadFile download = Start(cell, list, "http://localhost:" + ((IPEndPoint)server.LocalEndpoint).Port
                 + "/part.flv", Path.GetTempFileName());
-            // the server sends 100 of the 1000 bytes that it announces, and holds back the rest
+            // the server sends 100 of the bytes that it announces, and holds back the rest
             using (TcpClient client = server.AcceptTcpClient())
             {
-                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\n\r\n" + new string('x', 100));
+                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + length + "\r\n\r\n" + new string('x', 100));
                 client.GetStream().Write(head, 0, head.Length);
-                Helpers.WaitFor(() => download.GetSize() == 1000);
+                Helpers.WaitFor(() => download.GetSize() == length);
+                Assert.Equal(length, download.GetSize());
 
                 download.downloadCancle();
                 Helpers.WaitFor(() => list.Count == 0);
@@ -58,7 +62,7 @@ namespace VideoForYou.Tests
             server.Stop();
 
             Assert.Empty(list);
-            Assert.Equal(10, cell.Value);
+            Assert.Equal(percent, cell.Value);
         }
     }
 }
