@@ -8,24 +8,24 @@ namespace VideoForYou
     public class DownloadFile
     {
         //下载过程要用到的一下指标
-        private DataGridViewProgressBarCell test = null;
+        private DataGridViewProgressBarCell progressCell = null;
         private WebClient myClient = new WebClient();
         private ArrayList myList = null;
         private long size = 0;
-        public DownloadFile(ref DataGridViewProgressBarCell myProgesss, ref ArrayList downloadList)
+        public DownloadFile(ref DataGridViewProgressBarCell myProgress, ref ArrayList downloadList)
         {
-            test = myProgesss;
+            progressCell = myProgress;
             myList = downloadList;
         }
         //开始下载方法，参数url，saveFile
         public void downloadFile(String url, String savePath)
         {
-            myClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(myClient_DownloadDataCompleted);
+            myClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(myClient_DownloadFileCompleted);
             myClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(myClient_DownloadProgressChanged);
             myClient.DownloadFileAsync(new Uri(url), savePath);
         }
         //完成下载
-        void myClient_DownloadDataCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        void myClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             deleteFromList(this.GetHashCode());
         }
@@ -34,7 +34,7 @@ namespace VideoForYou
         void myClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             // ProgressPercentage runs from 0 to 100, matching the progress cell's range.
-            test.Value = e.ProgressPercentage;
+            progressCell.Value = e.ProgressPercentage;
             // TotalBytesToReceive is a long and can be -1 when the length is unknown.
             size = e.TotalBytesToReceive;
         }
