@@ -1,8 +1,5 @@
 namespace Quavilor.Utils
 {
-	using System.Runtime.Remoting;
-	using System.Net.Sockets;
-	using System.Security.Principal;
 	/// <summary>
 	/// The explicit values keep each member's number fixed if members are reordered.
 	/// </summary>
