@@ -89,9 +89,8 @@ namespace VideoForYou
                 byte[] pageData = myWebClient.DownloadData(url);
                 // Only an engine string equal to this exact literal, including its leading space,
                 // is decoded as UTF-8. All others use the system's default ANSI code page.
-                string pageText = engine == " QQ视频" ? Encoding.UTF8.GetString(pageData)
+                return engine == " QQ视频" ? Encoding.UTF8.GetString(pageData)
                      : Encoding.Default.GetString(pageData);
-                return pageText;
             }
             catch (Exception ex)
             {
