@@ -66,7 +66,7 @@ namespace VideoForYou
                         myProcess.Kill();
                     myProcess.Dispose();
                 }
-                catch (System.ComponentModel.Win32Exception gz)
+                catch (System.ComponentModel.Win32Exception ex)
                 {
                 }
                 //重新命名为最初得名字
